@@ -1,0 +1,7 @@
+namespace CryptoTrader.Api.Bitmex
+{
+}
+
+namespace CryptoTrader.Api.Binance
+{
+}
