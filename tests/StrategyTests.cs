@@ -45,6 +45,7 @@ namespace CryptoTrader.Tests
             var strategy = new SettingsStrategy();
             strategy.SetStrategyProperties(new Dictionary<string, string>(settings) { ["Missing"] = "x" });
             Assert.Equal(settings, strategy.GetStrategyProperties());
+            Assert.Null(new SettingsStrategy().GetStrategyProperties()["Symbol"]);
         }
 
         [Fact]

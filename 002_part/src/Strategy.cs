@@ -48,7 +48,7 @@ namespace CryptoTrader.Strategies
             PropertyInfo[] info = GetType().GetProperties();
             foreach (PropertyInfo prop in info)
             {
-                props.Add(prop.Name, prop.GetValue(this).ToString());
+                props.Add(prop.Name, prop.GetValue(this)?.ToString());
             }
             return props;
         }
